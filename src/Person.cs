@@ -11,11 +11,11 @@ namespace ConsoleApp3
         public int Number { get; set; }
         public DateTime DOB { get; set; }
 
-        public Person(string name, int number, DateTime dOB)
+        public Person(string name, int number, DateTime dob)
         {
             Name = name;
             Number = number;
-            DOB = dOB;
+            DOB = dob;
         }
 
         public Person() { }
