@@ -34,10 +34,9 @@ namespace ConsoleApp3
             Telerik.Reporting.Processing.RenderingResult result = reportProcessor.RenderReport("PDF", instanceReportSource, deviceInfo);
 
             string fileName = result.DocumentName + "." + result.Extension;
-            string path = @"./";
             // The output file goes to the working directory and overwrites any file with that
             // name.
-            string filename = Path.Combine(path, fileName);
+            string filename = Path.Combine(@"./", fileName);
             using (FileStream fs = new FileStream(filename, FileMode.Create))
             {
                 fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
