@@ -36,8 +36,8 @@ namespace ConsoleApp3
             string fileName = result.DocumentName + "." + result.Extension;
             // The output file goes to the working directory and overwrites any file with that
             // name.
-            string filename = Path.Combine(@"./", fileName);
-            using (FileStream fs = new FileStream(filename, FileMode.Create))
+            string filePath = Path.Combine(@"./", fileName);
+            using (FileStream fs = new FileStream(filePath, FileMode.Create))
             {
                 fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
             }
